@@ -45,6 +45,7 @@ namespace MassTools.NetworkAwareness.AvailableBW
 
 		public void SetPacketSize(int n) 
 		{
+			m_PacketSize = n;
 		}
 		public void SetPacketNum(int n) 
 		{
